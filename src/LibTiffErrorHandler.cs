@@ -6,7 +6,7 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
     /// Sends every LibTiff error and warning to MessageReporter as a Log message, so none of them
     /// opens a dialog.
     /// </summary>
-    class LibTiffErrorHandler : TiffErrorHandler
+    public class LibTiffErrorHandler : TiffErrorHandler
     {
         #region Overrides of TiffErrorHandler
 

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace Thorlabs.TELDEVIA.ZalsaTia
@@ -31,10 +32,12 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
     {
         /// <summary>
         /// ownerWindowOrNull may be null, in which case the dialog has no owner.
-        /// privateMessageOrNull is not used in this method.
+        /// Every message goes to the log (Trace): privateMessageOrNull where it is given, else publicMessage.
         /// </summary>
         public static void ReportMessage(Form ownerWindowOrNull, string publicMessage, string privateMessageOrNull, MessageType messageType)
         {   
+            Trace.WriteLine(privateMessageOrNull ?? publicMessage, messageType.ToString());
+
             // Log and Debug end here with no dialog. Display, and any other value, go to the
             // default branch.
             switch (messageType)
