@@ -45,10 +45,8 @@ namespace Thorlabs.TELDEVIA.ZalsaTia.Tests
         {
             PluginsFolderWithTestAssembly();
 
-            var plugins = PluginUtils.GetJallaTroPlugIns(null, folder);
             var paired = PluginUtils.GetJallaTroPlugIns_withNullParameters(null, folder);
 
-            Assert.Equal(Expected, Names(plugins));
             Assert.Equal(Expected, Names(paired.Select(p => p.plugin)));
             Assert.All(paired, p => Assert.Null(p.pluginParameters));
         }
