@@ -92,8 +92,8 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
             {
                 List<Type> theInterfaces = new List<Type>(t.GetInterfaces());
                 // Matches only the exact interface T, including when it is inherited through a
-                // base class or base interface.
-                return theInterfaces.Contains(typeof(T));
+                // base class or base interface. Abstract classes and interfaces cannot be created.
+                return !t.IsAbstract && theInterfaces.Contains(typeof(T));
             }).ConvertAll<T>(delegate (Type t) { return (T)Activator.CreateInstance(t); });
         }
 

@@ -10,7 +10,15 @@ namespace Thorlabs.TELDEVIA.ZalsaTia.Tests
     {
     }
 
-    public class SecondTestPlugin : IJallaTroPlugin_v1
+    public interface IDerivedTestPlugin : IJallaTroPlugin_v1
+    {
+    }
+
+    public abstract class AbstractTestPlugin : IDerivedTestPlugin
+    {
+    }
+
+    public class SecondTestPlugin : AbstractTestPlugin
     {
     }
 
