@@ -77,15 +77,15 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
                     if (InternalQueue.Count > 0)
                     {
                         // Sum the contents of the queue
-                        double stackSum = 0.0;
+                        double queueSum = 0.0;
                         foreach (double value in InternalQueue)
                         {
-                            stackSum += value;
+                            queueSum += value;
                         }
 
                         // Example: a queue holding 2, 3, 4 gives 9 / 3 = 3.0. Count is greater
                         // than zero here, so there is no division by zero.
-                        AverageValue = stackSum / InternalQueue.Count;
+                        AverageValue = queueSum / InternalQueue.Count;
                         IsAverageDirty = false;
                     }
                     else
