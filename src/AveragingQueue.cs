@@ -22,7 +22,7 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
         /// Guards the queue, the cached average and the dirty flag together, so a push and a read
         /// never interleave.
         /// </summary>
-        private System.Object QueueLock;
+        private object QueueLock;
         private double AverageValue;
         /// <summary>
         /// True when the queue has changed since the average was last computed. GetAverage only
