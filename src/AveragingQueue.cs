@@ -7,7 +7,7 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
     /// This is a queue that will average values pushed onto it.
     /// 
     /// The queue for averaging is based on a FIFO queue, so that as new values are added, they will
-    /// replace the oldest values in values the queue is holding for averaging. 
+    /// replace the oldest of the values the queue is holding for averaging. 
     /// </summary> 
     public class AveragingQueue
     {

@@ -21,7 +21,7 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
         /// Gets the message associated with the given IDS status code.
         /// </summary>
         /// <param name="status">The IDS status code</param>
-        /// <returns>message iteself</returns>
+        /// <returns>message itself</returns>
         public static string GetPublicMessage(uc480.Defines.Status status)
         {
             // Each listed status maps to a fixed sentence. Any status not listed here falls

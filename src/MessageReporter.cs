@@ -20,7 +20,7 @@ namespace Thorlabs.TELDEVIA.ZalsaTia
         Display,
 
         /// <summary>
-        /// Use Debug for messages that would only be probated if there was a problem.
+        /// Use Debug for messages that would only be looked at if there was a problem.
         /// </summary>
         Debug,
     };
